@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using UFSoft.UBF.Service;
 using UFSoft.UBF.Service.Base;
-using UFSoft.UBF.AopFrame;
 using UFSoft.UBF.Util.Context;
 using UFSoft.UBF.Business;
-using UFSoft.UBF.Service.Invoker;
 using UFSoft.UBF.Service.Remote;
 using UFSoft.UBF.Exceptions;
 

@@ -7,11 +7,9 @@ namespace UFIDA.U9.SD.PRApproveSDv2.Proxy
 	using UFSoft.UBF.Util.Context;
 	using UFSoft.UBF.Exceptions;
 	using UFSoft.UBF.Service;
-	using UFSoft.UBF.Log;
 	using UFSoft.UBF.Service.Base;
 	
 	using UFIDA.U9.SD.SDApproveDTOs;
-	using UFIDA.U9.SD.PRApproveSDv2;
 
 
 	#region ServicesContract

@@ -7,7 +7,6 @@ namespace UFIDA.U9.SD.PRApproveSDv2.Proxy
 	using UFSoft.UBF.Util.Context;
 	using System.Collections;
 	using UFIDA.U9.SD.SDApproveDTOs;
-	using UFIDA.U9.SD.PRApproveSDv2;
 
 	#region propertyProxy Header
 
