@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 
 namespace UFIDA.U9.SD.SDApproveDTOs
