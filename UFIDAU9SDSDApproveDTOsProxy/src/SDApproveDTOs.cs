@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ServiceModel;
 using UFSoft.UBF.Service;
@@ -66,7 +65,6 @@ namespace UFIDA.U9.SD.SDApproveDTOs.Proxy
 		
         private void InitKeyList()
         {
-            Hashtable hash = new Hashtable();
         }
     }
 
